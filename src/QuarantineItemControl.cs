@@ -336,7 +336,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         Open_propeties_Link.Size = new System.Drawing.Size(56, 13);
         Open_propeties_Link.TabIndex = 140;
         Open_propeties_Link.TabStop = true;
-        Open_propeties_Link.Text = "Slet & Luk";
+        Open_propeties_Link.Text = "Egenskaber";
         Open_propeties_Link.VisitedLinkColor = System.Drawing.Color.CornflowerBlue;
         Open_propeties_Link.Click += Process_File;
         // 
@@ -384,7 +384,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         QuarantineRoutine.Size = new System.Drawing.Size(39, 13);
         QuarantineRoutine.TabIndex = 136;
         QuarantineRoutine.TabStop = true;
-        QuarantineRoutine.Text = "Egenskaber";
+        QuarantineRoutine.Text = "<Cure>";
         QuarantineRoutine.VisitedLinkColor = System.Drawing.Color.CornflowerBlue;
         QuarantineRoutine.Click += Process_File;
         // 
@@ -405,7 +405,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         DeleteRoutine.Size = new System.Drawing.Size(46, 13);
         DeleteRoutine.TabIndex = 132;
         DeleteRoutine.TabStop = true;
-        DeleteRoutine.Text = "<Cure>";
+        DeleteRoutine.Text = "Slet & Luk";
         DeleteRoutine.VisitedLinkColor = System.Drawing.Color.CornflowerBlue;
         DeleteRoutine.Click += Process_File;
         // 
