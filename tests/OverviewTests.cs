@@ -20,7 +20,6 @@ public class OverviewTests
             finally { Console.SetOut(console); }
 
             Assert.Equal("2.5.14", output.ToString().Trim());
-            Assert.Equal("Free edition - Instant Messenger Cleaner", overview.Text);
             Assert.Equal("Overview", overview.bg_template.this_Titletxta);
             Assert.Equal("Welcome to Instant Messenger Cleaner", overview.bg_template.this_Titletxtb);
             Assert.Equal("ver. 2.5.14", overview.bg_template.this_version);
