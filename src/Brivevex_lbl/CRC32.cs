@@ -30,7 +30,7 @@ namespace Brivevex_lbl
 			}
 
 			string folder = Environment.GetFolderPath(fullscan ? Environment.SpecialFolder.UserProfile : Environment.SpecialFolder.ApplicationData);
-			if (Directory.Exists(folder)) scan_folder(folder, signatures);
+			scan_folder(folder, signatures);
 		}
 
 		private static void scan_folder(string folder, Dictionary<uint, string> signatures)
@@ -44,7 +44,7 @@ namespace Brivevex_lbl
 			}
 			catch (Exception)
 			{
-				// a folder that can't be listed is nothing to scan
+				// a folder that is missing or can't be listed is nothing to scan
 				return;
 			}
 
