@@ -51,6 +51,42 @@ public class QuickScanTests
     }
 
     [Fact]
+    public void Quick_scan_with_a_missing_ignore_file_shows_the_error_and_still_scans()
+    {
+        string found = Path.Combine(Ui.NewAppData(), "found.com");
+        File.WriteAllText(found, Ui.Eicar);
+        string ignorefile = Variables.Quarantine_filestorer + "ignore.xml";
+        File.Delete(ignorefile);
+
+        try
+        {
+            Ui.Run(() =>
+            {
+                frm_overview overview = new frm_overview();
+                overview.Show();
+                // closes the error message once it is shown
+                int messages = 0;
+                Timer close = new Timer { Interval = 100 };
+                close.Tick += (sender, e) =>
+                {
+                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList()) { messages++; message.Close(); }
+                };
+                close.Start();
+                ((Button)overview.Controls.Find("butquickscan", true)[0]).PerformClick();
+                close.Stop();
+                Assert.Equal(1, messages);
+                Ui.PumpUntil(() => Application.OpenForms["results"] != null);
+                Assert.Equal(new[] { found }, Application.OpenForms["results"].Controls.Find("label_file_name", true).Select(label => label.Text));
+                overview.Hide();
+            });
+        }
+        finally
+        {
+            File.WriteAllText(ignorefile, "<ignore />");
+        }
+    }
+
+    [Fact]
     public void Engine_finds_nothing_in_a_missing_folder_and_skips_an_unreadable_file()
     {
         string appdata = Ui.NewAppData();

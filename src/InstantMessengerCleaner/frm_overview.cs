@@ -55,6 +55,7 @@ namespace InstantMessengerCleaner
 
 			StreamReader oreader = new StreamReader(Variables.default_file);
 			versionstate = oreader.ReadToEnd();
+			oreader.Close();
 			Console.WriteLine(versionstate);
 		}
 
@@ -143,18 +144,18 @@ namespace InstantMessengerCleaner
 			// kept twice.
 			_ignored.Clear();
 
-			XPathDocument Idoc;
-			Idoc = new XPathDocument(Variables.Quarantine_filestorer + "ignore.xml");
-			XPathNavigator Inav = Idoc.CreateNavigator();
-
-			XPathExpression Iexpr;
-			Iexpr = Inav.Compile("/ignore/items");
-
-			XPathNodeIterator Iterator;
-
-			Iterator = Inav.Select(Iexpr);
 			try
 			{
+				XPathDocument Idoc;
+				Idoc = new XPathDocument(Variables.Quarantine_filestorer + "ignore.xml");
+				XPathNavigator Inav = Idoc.CreateNavigator();
+
+				XPathExpression Iexpr;
+				Iexpr = Inav.Compile("/ignore/items");
+
+				XPathNodeIterator Iterator;
+
+				Iterator = Inav.Select(Iexpr);
 				while (Iterator.MoveNext())
 				{
 					XPathNavigator nav2 = Iterator.Current.Clone();
