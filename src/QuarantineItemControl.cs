@@ -169,7 +169,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
                     // Save the file
                     xDoc.Save(template.Variables.Quarantine_filestorer + @"\bl_quarantines.bli");
 
-                    g.bu.Add(_process); //add module to quarantined module list
+                    ScanState.Quarantined.Add(_process); //add module to quarantined module list
 
                     break;
                 }
@@ -204,7 +204,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         }
 
         // Remove the file from the list
-        g.bt.Remove(_scanPathfile);
+        ScanState.Detections.Remove(_scanPathfile);
 
         // Wait for any system to pick up the changes
         Thread.Sleep(1000);
@@ -342,7 +342,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         // 
         // Pnl_file_options
         // 
-        Pnl_file_options.Image = (System.Drawing.Image)m.gy();
+        Pnl_file_options.Image = ItemPictures.Deleting();
         Pnl_file_options.Location = new System.Drawing.Point(238, 6);
         Pnl_file_options.MaximumSize = new System.Drawing.Size(60, 9);
         Pnl_file_options.Name = "Pnl_file_options";

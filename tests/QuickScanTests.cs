@@ -92,7 +92,7 @@ public class QuickScanTests
         string appdata = Ui.NewAppData();
         Directory.Delete(appdata);
         Brivevex_lbl.CRC32.start_engine(false);
-        Assert.Empty(g.bt);
+        Assert.Empty(ScanState.Detections);
 
         Directory.CreateDirectory(appdata);
         string readable = Path.Combine(appdata, "readable.com");
@@ -103,6 +103,6 @@ public class QuickScanTests
         {
             Brivevex_lbl.CRC32.start_engine(false);
         }
-        Assert.Equal(new[] { readable }, g.bt.Keys);
+        Assert.Equal(new[] { readable }, ScanState.Detections.Keys);
     }
 }

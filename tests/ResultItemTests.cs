@@ -15,7 +15,7 @@ public class ResultItemTests
     // shows the results of a scan that detected the file and clicks the link of its item with that caption
     static Control ClickLink(string file, string caption)
     {
-        g.bt = new Dictionary<string, string> { { file, "EICAR-Test-File" } };
+        ScanState.Detections = new Dictionary<string, string> { { file, "EICAR-Test-File" } };
         results window = new results();
         window.Show();
         Control item = window.Controls.Find("s", true).Single();
@@ -46,7 +46,7 @@ public class ResultItemTests
 
         Assert.True(running.WaitForExit(5000));
         Assert.False(File.Exists(file));
-        Assert.Empty(g.bt);
+        Assert.Empty(ScanState.Detections);
         Assert.Equal(deletes + 1, DeleteCount());
     }
 
@@ -69,7 +69,7 @@ public class ResultItemTests
         Assert.Equal("EICAR-Test-File", entry["id"].InnerText);
         Assert.Equal("cure.com", entry["fl"].InnerText);
         Assert.Equal(file, entry["dr"].InnerText);
-        Assert.Contains("EICAR-Test-File", g.bu);
+        Assert.Contains("EICAR-Test-File", ScanState.Quarantined);
     }
 
     [Fact]

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using InstantMessengerCleaner;
 using Xunit;
 
-// the tests share the program's static state (g, the data files, the application-data folder)
+// the tests share the program's static state (ScanState, the data files, the application-data folder)
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>

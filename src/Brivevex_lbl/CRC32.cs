@@ -14,11 +14,11 @@ namespace Brivevex_lbl
 	{
 		/// <summary>
 		/// Scans the user's application-data folder, or with fullscan the whole user profile,
-		/// and puts each detection into g.bt.
+		/// and puts each detection into ScanState.Detections.
 		/// </summary>
 		public static void start_engine(bool fullscan)
 		{
-			g.bt = new Dictionary<string, string>();
+			ScanState.Detections = new Dictionary<string, string>();
 
 			Dictionary<uint, string> signatures = new Dictionary<uint, string>();
 			XPathNavigator Snav = new XPathDocument(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "signatures.xml")).CreateNavigator();
@@ -56,7 +56,7 @@ namespace Brivevex_lbl
 					System.IO.Hashing.Crc32 crc = new System.IO.Hashing.Crc32();
 					using (FileStream stream = File.OpenRead(file)) crc.Append(stream);
 					string id;
-					if (signatures.TryGetValue(crc.GetCurrentHashAsUInt32(), out id)) g.bt[file] = id;
+					if (signatures.TryGetValue(crc.GetCurrentHashAsUInt32(), out id)) ScanState.Detections[file] = id;
 				}
 				catch (Exception)
 				{

@@ -10,8 +10,8 @@ namespace InstantMessengerCleaner
 			InitializeComponent();
 
 			// one item for each detection of the scan
-			Text = g.bt.Count + " threat(s) found - Instant Messenger Cleaner";
-			foreach (KeyValuePair<string, string> detection in g.bt)
+			Text = ScanState.Detections.Count + " threat(s) found - Instant Messenger Cleaner";
+			foreach (KeyValuePair<string, string> detection in ScanState.Detections)
 			{
 				QuarantineItemControl item = new QuarantineItemControl();
 				item.SetFile(detection.Key, detection.Value);
