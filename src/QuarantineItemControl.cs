@@ -19,17 +19,17 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     private System.ComponentModel.IContainer components;
 
     private string _scanPathfile;
-    private string _filename;
-    private string _process;
-    private System.Windows.Forms.Label label_file_name;
+    private string _action;
+    private string _id;
     private System.Windows.Forms.Label label_Filepath;
+    private System.Windows.Forms.Label label_file_name;
     private System.Windows.Forms.Panel Left_wall_lbl;
     private System.Windows.Forms.Panel Right_wall_lbl;
     private System.Windows.Forms.Panel Pnl_Open_Delete_Quarantine_options;
     public System.Windows.Forms.Label SeparatorLabel;
     private System.Windows.Forms.LinkLabel QuarantineRoutine;
     private System.Windows.Forms.LinkLabel DeleteRoutine;
-    private System.Windows.Forms.PictureBox Pnl_file_options;
+    private System.Windows.Forms.PictureBox Pic_delete_progress;
     private System.Windows.Forms.Panel Pnl_Horizontal_seperator;
     private System.Windows.Forms.LinkLabel Open_propeties_Link;
     private System.ComponentModel.BackgroundWorker Delete_file_Routine = new System.ComponentModel.BackgroundWorker();
@@ -67,9 +67,9 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     public void SetFile(string File, string Id)
     {
         _scanPathfile = File;
-        _process = Id;
-        label_Filepath.Text = Path.GetFileName(File);
-        label_file_name.Text = File;
+        _id = Id;
+        label_file_name.Text = Path.GetFileName(File);
+        label_Filepath.Text = File;
     }
 
     private void Process_File(object sender, System.EventArgs e)
@@ -103,7 +103,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Deletes the or quarantine file.
+    /// Starts deleting or quarantining the file.
     /// </summary>
     /// <param name="action">The action.</param>
     public bool RunAction(string action)
@@ -111,7 +111,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         switch (action)
         {
             case "Quarantine":
-                _filename = "Quarantine";
+                _action = "Quarantine";
                 // If possible, dont begin a new thread
                 if (!Delete_file_Routine.IsBusy)
                     // Start the asynchronous operation.
@@ -120,8 +120,8 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
                 break;
 
             case "Delete":
-                Pnl_file_options.Visible = true;
-                _filename = "Delete";
+                Pic_delete_progress.Visible = true;
+                _action = "Delete";
                 // If possible, dont begin a new thread
                 if (!Delete_file_Routine.IsBusy)
                     // Start the asynchronous operation.
@@ -134,13 +134,13 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Deletes the or quarantine file.
+    /// Deletes or quarantines the file.
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="e">The <see cref="System.ComponentModel.DoWorkEventArgs" /> instance containing the event data.</param>
     private void Delete_or_qurantine_file(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
-        switch (_filename)
+        switch (_action)
         {
             case "Quarantine":
                 {
@@ -159,8 +159,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
                     XmlDocumentFragment Fragment = xDoc.CreateDocumentFragment();
 
                     // Create quarantine entry
-                    var _with1 = Fragment;
-                    _with1.InnerXml = @"<file>" + Environment.NewLine + "\t\t\t<id>" + System.Security.SecurityElement.Escape(_process) + "</id>" + Environment.NewLine + "\t\t\t<fl>" + System.Security.SecurityElement.Escape(Path.GetFileName(_scanPathfile)) + "</fl>" + Environment.NewLine + "\t\t\t<dr>" + System.Security.SecurityElement.Escape(_scanPathfile) + "</dr>" + Environment.NewLine + "\t\t\t<isreg>0</isreg>" + Environment.NewLine + "\t\t\t<isdir>0</isdir>" + Environment.NewLine + "\t\t</file>";
+                    Fragment.InnerXml = @"<file>" + Environment.NewLine + "\t\t\t<id>" + System.Security.SecurityElement.Escape(_id) + "</id>" + Environment.NewLine + "\t\t\t<fl>" + System.Security.SecurityElement.Escape(Path.GetFileName(_scanPathfile)) + "</fl>" + Environment.NewLine + "\t\t\t<dr>" + System.Security.SecurityElement.Escape(_scanPathfile) + "</dr>" + Environment.NewLine + "\t\t\t<isreg>0</isreg>" + Environment.NewLine + "\t\t\t<isdir>0</isdir>" + Environment.NewLine + "\t\t</file>";
 
                     // Insert the file node (file) within the result XML node
                     XmlNode Parent_node = xDoc.DocumentElement;
@@ -169,7 +168,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
                     // Save the file
                     xDoc.Save(template.Variables.Quarantine_filestorer + @"\bl_quarantines.bli");
 
-                    ScanState.Quarantined.Add(_process); //add module to quarantined module list
+                    ScanState.Quarantined.Add(_id); //add module to quarantined module list
 
                     break;
                 }
@@ -211,14 +210,14 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Deletes the or quarantine file.
+    /// Deletes or quarantines the file.
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="e">The <see cref="System.ComponentModel.RunWorkerCompletedEventArgs" /> instance containing the event data.</param>
     private void Delete_or_qurantine_file(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
         // Hide the control.
-        Pnl_file_options.Visible = false;
+        Pic_delete_progress.Visible = false;
 
         // Destroy the control.
         Dispose();
@@ -246,45 +245,45 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     /// </summary>
     private void InitializeComponent()
     {
-        label_file_name = new System.Windows.Forms.Label();
         label_Filepath = new System.Windows.Forms.Label();
+        label_file_name = new System.Windows.Forms.Label();
         Left_wall_lbl = new System.Windows.Forms.Panel();
         Right_wall_lbl = new System.Windows.Forms.Panel();
         Pnl_Open_Delete_Quarantine_options = new System.Windows.Forms.Panel();
         Open_propeties_Link = new System.Windows.Forms.LinkLabel();
-        Pnl_file_options = new System.Windows.Forms.PictureBox();
+        Pic_delete_progress = new System.Windows.Forms.PictureBox();
         SeparatorLabel = new System.Windows.Forms.Label();
         QuarantineRoutine = new System.Windows.Forms.LinkLabel();
         DeleteRoutine = new System.Windows.Forms.LinkLabel();
         Pnl_Horizontal_seperator = new System.Windows.Forms.Panel();
         Pnl_Open_Delete_Quarantine_options.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)Pnl_file_options).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)Pic_delete_progress).BeginInit();
         SuspendLayout();
-        // 
-        // label_file_name
-        // 
-        label_file_name.AutoEllipsis = true;
-        label_file_name.BackColor = System.Drawing.Color.White;
-        label_file_name.Dock = System.Windows.Forms.DockStyle.Top;
-        label_file_name.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-        label_file_name.Location = new System.Drawing.Point(5, 15);
-        label_file_name.Name = "label_file_name";
-        label_file_name.Size = new System.Drawing.Size(300, 15);
-        label_file_name.TabIndex = 120;
-        label_file_name.Text = "*";
         // 
         // label_Filepath
         // 
         label_Filepath.AutoEllipsis = true;
         label_Filepath.BackColor = System.Drawing.Color.White;
         label_Filepath.Dock = System.Windows.Forms.DockStyle.Top;
-        label_Filepath.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         label_Filepath.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-        label_Filepath.Location = new System.Drawing.Point(5, 0);
+        label_Filepath.Location = new System.Drawing.Point(5, 15);
         label_Filepath.Name = "label_Filepath";
         label_Filepath.Size = new System.Drawing.Size(300, 15);
-        label_Filepath.TabIndex = 125;
+        label_Filepath.TabIndex = 120;
         label_Filepath.Text = "*";
+        // 
+        // label_file_name
+        // 
+        label_file_name.AutoEllipsis = true;
+        label_file_name.BackColor = System.Drawing.Color.White;
+        label_file_name.Dock = System.Windows.Forms.DockStyle.Top;
+        label_file_name.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+        label_file_name.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
+        label_file_name.Location = new System.Drawing.Point(5, 0);
+        label_file_name.Name = "label_file_name";
+        label_file_name.Size = new System.Drawing.Size(300, 15);
+        label_file_name.TabIndex = 125;
+        label_file_name.Text = "*";
         // 
         // Left_wall_lbl
         // 
@@ -308,7 +307,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         // 
         Pnl_Open_Delete_Quarantine_options.BackColor = System.Drawing.Color.Transparent;
         Pnl_Open_Delete_Quarantine_options.Controls.Add(Open_propeties_Link);
-        Pnl_Open_Delete_Quarantine_options.Controls.Add(Pnl_file_options);
+        Pnl_Open_Delete_Quarantine_options.Controls.Add(Pic_delete_progress);
         Pnl_Open_Delete_Quarantine_options.Controls.Add(SeparatorLabel);
         Pnl_Open_Delete_Quarantine_options.Controls.Add(QuarantineRoutine);
         Pnl_Open_Delete_Quarantine_options.Controls.Add(DeleteRoutine);
@@ -340,16 +339,16 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         Open_propeties_Link.VisitedLinkColor = System.Drawing.Color.CornflowerBlue;
         Open_propeties_Link.Click += Process_File;
         // 
-        // Pnl_file_options
+        // Pic_delete_progress
         // 
-        Pnl_file_options.Image = ItemPictures.Deleting();
-        Pnl_file_options.Location = new System.Drawing.Point(238, 6);
-        Pnl_file_options.MaximumSize = new System.Drawing.Size(60, 9);
-        Pnl_file_options.Name = "Pnl_file_options";
-        Pnl_file_options.Size = new System.Drawing.Size(60, 9);
-        Pnl_file_options.TabIndex = 139;
-        Pnl_file_options.TabStop = false;
-        Pnl_file_options.Visible = false;
+        Pic_delete_progress.Image = ItemPictures.Deleting();
+        Pic_delete_progress.Location = new System.Drawing.Point(238, 6);
+        Pic_delete_progress.MaximumSize = new System.Drawing.Size(60, 9);
+        Pic_delete_progress.Name = "Pic_delete_progress";
+        Pic_delete_progress.Size = new System.Drawing.Size(60, 9);
+        Pic_delete_progress.TabIndex = 139;
+        Pic_delete_progress.TabStop = false;
+        Pic_delete_progress.Visible = false;
         // 
         // SeparatorLabel
         // 
@@ -425,18 +424,18 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
         BackColor = System.Drawing.Color.White;
         Controls.Add(Pnl_Open_Delete_Quarantine_options);
         Controls.Add(Pnl_Horizontal_seperator);
-        Controls.Add(label_file_name);
         Controls.Add(label_Filepath);
+        Controls.Add(label_file_name);
         Controls.Add(Right_wall_lbl);
         Controls.Add(Left_wall_lbl);
         Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
         MinimumSize = new System.Drawing.Size(310, 50);
-        Name = "s";
+        Name = "QuarantineItemControl";
         Size = new System.Drawing.Size(310, 50);
         Pnl_Open_Delete_Quarantine_options.ResumeLayout(false);
         Pnl_Open_Delete_Quarantine_options.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)Pnl_file_options).EndInit();
+        ((System.ComponentModel.ISupportInitialize)Pic_delete_progress).EndInit();
         ResumeLayout(false);
     }
 

@@ -38,7 +38,7 @@ public class QuickScanTests
                 Assert.Null(Application.OpenForms["scan"]);
 
                 Assert.Contains("2 threat", results.Text);
-                string[] listed = results.Controls.Find("label_file_name", true).Select(label => label.Text).ToArray();
+                string[] listed = results.Controls.Find("label_Filepath", true).Select(label => label.Text).ToArray();
                 Assert.Equal(new[] { first, second }.OrderBy(path => path), listed.OrderBy(path => path));
                 Assert.Equal(detections + 2, long.Parse(Variables.detectionhistory.IniReadValue("Detectionhistory", "Detections_klb_Count")));
                 overview.Hide();
@@ -76,7 +76,7 @@ public class QuickScanTests
                 close.Stop();
                 Assert.Equal(1, messages);
                 Ui.PumpUntil(() => Application.OpenForms["results"] != null);
-                Assert.Equal(new[] { found }, Application.OpenForms["results"].Controls.Find("label_file_name", true).Select(label => label.Text));
+                Assert.Equal(new[] { found }, Application.OpenForms["results"].Controls.Find("label_Filepath", true).Select(label => label.Text));
                 overview.Hide();
             });
         }

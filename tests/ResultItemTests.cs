@@ -18,7 +18,7 @@ public class ResultItemTests
         ScanState.Detections = new Dictionary<string, string> { { file, "EICAR-Test-File" } };
         results window = new results();
         window.Show();
-        Control item = window.Controls.Find("s", true).Single();
+        Control item = window.Controls.Find("QuarantineItemControl", true).Single();
         LinkLabel link = item.Controls.Find("Pnl_Open_Delete_Quarantine_options", true)[0].Controls.OfType<LinkLabel>().Single(label => label.Text == caption);
         typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
         return item;
