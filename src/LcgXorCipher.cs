@@ -8,32 +8,31 @@ internal static class LcgXorCipher
     /// seeded from the first three key bytes; each output byte also depends on the previous encrypted byte.
     /// </summary>
     /// <param name="skey">The SKEY.</param>
-    /// <param name="iv">The iv.</param>
+    /// <param name="buffer">The bytes to decrypt.</param>
     /// <returns>Returns decrypted byte array</returns>
-    public static byte[] DecryptBuffer(byte[] skey, byte[] iv)
+    public static byte[] DecryptBuffer(byte[] skey, byte[] buffer)
     {
         byte keybyte1 = skey[1];
-        int iv_length = iv.Length;
-        var prevkeybyte = (byte)(iv_length + 11 ^ keybyte1 + 7);
-        var keystream = (uint)((skey[0] | (uint)(skey[2] << 8)) + (prevkeybyte << 3));
-        ushort nextkeybyte = 0;
+        var prevbyte = (byte)(buffer.Length + 11 ^ keybyte1 + 7);
+        var keystream = (uint)((skey[0] | (skey[2] << 8)) + (prevbyte << 3));
+        ushort keystreambytes = 0;
 
-        for (var i = 0; i <= iv.Length - 1; i++)
+        for (var i = 0; i <= buffer.Length - 1; i++)
         {
             if ((i & 1) == 0)
             {
                 keystream = keystream * 214013 + 2531011;
-                nextkeybyte = (ushort)(keystream >> 16);
+                keystreambytes = (ushort)(keystream >> 16);
             }
 
-            var next3keybytes = (byte)nextkeybyte;
-            nextkeybyte >>= 8;
+            var keystreambyte = (byte)keystreambytes;
+            keystreambytes >>= 8;
 
-            byte curr_iv_byte = iv[i];
-            iv[i] = (byte)((uint)curr_iv_byte ^ keybyte1 ^ (uint)(prevkeybyte + 3) ^ next3keybytes);
-            prevkeybyte = curr_iv_byte;
+            byte encryptedbyte = buffer[i];
+            buffer[i] = (byte)(encryptedbyte ^ keybyte1 ^ (prevbyte + 3) ^ keystreambyte);
+            prevbyte = encryptedbyte;
         }
 
-        return iv;
+        return buffer;
     }
 }
