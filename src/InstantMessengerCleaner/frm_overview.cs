@@ -124,8 +124,8 @@ namespace InstantMessengerCleaner
 				switch (frm.Name)
 				{
 					case "scan":
-						scan scraper = (scan)frm;
-						bool scanVis = scraper.Visible;
+						scan scanner = (scan)frm;
+						bool scanVis = scanner.Visible;
 						break;
 					case "results":
 						results result = (results)frm;
