@@ -210,7 +210,7 @@ public sealed class QuarantineItemControl : System.Windows.Forms.UserControl
     }
 
     /// <summary>
-    /// Deletes or quarantines the file.
+    /// Removes the item once its file is deleted or quarantined.
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="e">The <see cref="System.ComponentModel.RunWorkerCompletedEventArgs" /> instance containing the event data.</param>
